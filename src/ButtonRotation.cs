@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class ButtonRotation : MonoBehaviour {
+
+	public float rotationValue = -20f;
+	public float time = .5f;
+	
+	void Start () {
+		// Tilt to the mirror angle first, so the swing runs +20 to -20 and back.
+		float tempVar = rotationValue*-1;
+		gameObject.transform.Rotate(new Vector3(0,0,tempVar));
+		iTween.RotateTo(gameObject, iTween.Hash("z",rotationValue,"time",time, "looptype", iTween.LoopType.pingPong,"easetype",iTween.EaseType.linear));
+	}
+	
+	void Update () {
+	
+	}
+}
