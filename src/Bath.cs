@@ -61,7 +61,7 @@ public class Bath : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		if (Application.platform == RuntimePlatform.Android && Input.GetKey(KeyCode.Escape)) {
+		if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown(KeyCode.Escape)) {
 			Application.LoadLevel(Application.loadedLevel-1);
 		}
 	}

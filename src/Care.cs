@@ -176,7 +176,7 @@ public class Care : MonoBehaviour {
 		if(Application.platform == RuntimePlatform.Android)
 		{
 			// On Android the back button arrives as Escape, and it returns to the previous level.
-			if(Input.GetKey(KeyCode.Escape))
+			if(Input.GetKeyDown(KeyCode.Escape))
 			{
 				AdsHandler.Instance.InitializeAdmobInterstitial();
 				Application.LoadLevel(Application.loadedLevel - 1);

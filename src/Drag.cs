@@ -27,7 +27,8 @@ public class Drag : MonoBehaviour {
 		if(gameObject.transform.name=="baby-Powder"){
 			GameObject.Find("powderSystem").particleSystem.Play();
 		}
-		// The cursor stays hidden for the whole drag and is shown again in OnMouseUp.
+		// The cursor stays hidden for the whole drag and is shown again in OnMouseUp, or when a
+		// step finishes and its Drag is destroyed, since OnMouseUp then never runs.
 		Screen.showCursor=false;
 		if (ActionDownEvent != null)
 		{
@@ -106,6 +107,7 @@ public class Drag : MonoBehaviour {
 										// takes effect at the end of the frame, so the rest of
 										// this branch still runs and dragging stops afterwards.
 										GameManager.Instance.b_IsSoapCompleted=true;
+										Screen.showCursor=true;
 										Destroy(gameObject.GetComponent<Drag>());
 										// Same rest position as OnMouseUp uses for the soap.
 										transform.position=new Vector2(2.2f,-3.5f);
@@ -151,6 +153,7 @@ public class Drag : MonoBehaviour {
 									}
 									else{
 										GameManager.Instance.b_IsShowerCompleted=true;
+										Screen.showCursor=true;
 										Destroy(gameObject.GetComponent<Drag>());
 										// disable shaower particle system//
 										GameObject.Find("WaterDropSystem").particleSystem.Stop();
@@ -184,6 +187,7 @@ public class Drag : MonoBehaviour {
 									}
 									else{
 										GameManager.Instance.b_IsTowelCompleted=true;
+										Screen.showCursor=true;
 										Destroy(gameObject.GetComponent<Drag>());
 										// enable particle system when level compe //
 										GameObject.Find("whiteStarParticale").particleSystem.Play();
@@ -223,6 +227,7 @@ public class Drag : MonoBehaviour {
 									// mark oil completed//
 									GameManager.Instance.b_IsOilCompleted=true;
 									// script destroyed //
+									Screen.showCursor=true;
 									Destroy(gameObject.GetComponent<Drag>());
 									// white star calling for intigration of scene complete//
 									GameObject.Find("whiteStarParticale").particleSystem.Play();
@@ -256,6 +261,7 @@ public class Drag : MonoBehaviour {
 									// mark lotion completed//
 									GameManager.Instance.b_IsLotionCompleted=true;
 									// script destroyed //
+									Screen.showCursor=true;
 									Destroy(gameObject.GetComponent<Drag>());
 									// white star calling for intigration of scene complete//
 									GameObject.Find("whiteStarParticale").particleSystem.Play();
@@ -326,6 +332,7 @@ public class Drag : MonoBehaviour {
 							// calling care function //
 							GameObject.Find("CareScene").GetComponent<Care>().TestFunaction();
 							// destroy drag script//
+							Screen.showCursor=true;
 							Destroy(gameObject.GetComponent<Drag>());
 							if(GameObject.Find("MilkSound").audio.isPlaying==false){
 								// enable audio when baby drink milk//

@@ -46,7 +46,7 @@ public class DressUp : MonoBehaviour {
 	void Update () {
 		if (Application.platform == RuntimePlatform.Android) 
 		{
-			if (Input.GetKey (KeyCode.Escape))
+			if (Input.GetKeyDown (KeyCode.Escape))
 			{
 				Application.LoadLevel(Application.loadedLevel - 1);
 			}
@@ -202,28 +202,28 @@ public class DressUp : MonoBehaviour {
 		{
 				if(GameManager.Instance.dressSelect == 1)
 				{
-						iTween.MoveTo ( GameObject.Find("trouserScreen"),iTween.Hash ("y", 0, "time", 1, "easetype", iTween.EaseType.easeInSine));
+						iTween.MoveTo ( GameObject.Find("trousertScreen"),iTween.Hash ("y", 0, "time", 1, "easetype", iTween.EaseType.easeInSine));
 						iTween.MoveTo ( GameObject.Find("shirtScreen"),iTween.Hash ("y", 8, "time", 1, "easetype", iTween.EaseType.easeInSine));
 						iTween.MoveTo ( GameObject.Find("CapScreen"),iTween.Hash ("y", 8, "time", 1, "easetype", iTween.EaseType.easeInSine));
 						iTween.MoveTo ( GameObject.Find("sockScreen"),iTween.Hash ("y", 8, "time", 1, "easetype", iTween.EaseType.easeInSine));
 				}
 				else if(GameManager.Instance.dressSelect == 2)
 				{
-					iTween.MoveTo (GameObject.Find ("trouserScreen"), iTween.Hash ("y", 8, "time", 1, "easetype", iTween.EaseType.easeInSine));
+					iTween.MoveTo (GameObject.Find ("trousertScreen"), iTween.Hash ("y", 8, "time", 1, "easetype", iTween.EaseType.easeInSine));
 					iTween.MoveTo (GameObject.Find ("shirtScreen"), iTween.Hash ("y", 0, "time", 1, "easetype", iTween.EaseType.easeInSine));
 					iTween.MoveTo (GameObject.Find ("CapScreen"), iTween.Hash ("y", 8, "time", 1, "easetype", iTween.EaseType.easeInSine));
 					iTween.MoveTo (GameObject.Find ("sockScreen"), iTween.Hash ("y", 8, "time", 1, "easetype", iTween.EaseType.easeInSine));
 				}
 				else if(GameManager.Instance.dressSelect == 3)
 				{
-					iTween.MoveTo (GameObject.Find ("trouserScreen"), iTween.Hash ("y", 8, "time", 1, "easetype", iTween.EaseType.easeInSine));
+					iTween.MoveTo (GameObject.Find ("trousertScreen"), iTween.Hash ("y", 8, "time", 1, "easetype", iTween.EaseType.easeInSine));
 					iTween.MoveTo (GameObject.Find ("shirtScreen"), iTween.Hash ("y", 8, "time", 1, "easetype", iTween.EaseType.easeInSine));
 					iTween.MoveTo (GameObject.Find ("CapScreen"), iTween.Hash ("y", 0, "time", 1, "easetype", iTween.EaseType.easeInSine));
 					iTween.MoveTo (GameObject.Find ("sockScreen"), iTween.Hash ("y", 8, "time", 1, "easetype", iTween.EaseType.easeInSine));
 				}
 				else if(GameManager.Instance.dressSelect == 4)
 				{
-					iTween.MoveTo (GameObject.Find ("trouserScreen"), iTween.Hash ("y", 8, "time", 1, "easetype", iTween.EaseType.easeInSine));
+					iTween.MoveTo (GameObject.Find ("trousertScreen"), iTween.Hash ("y", 8, "time", 1, "easetype", iTween.EaseType.easeInSine));
 					iTween.MoveTo (GameObject.Find ("shirtScreen"), iTween.Hash ("y", 8, "time", 1, "easetype", iTween.EaseType.easeInSine));
 					iTween.MoveTo (GameObject.Find ("CapScreen"), iTween.Hash ("y", 8, "time", 1, "easetype", iTween.EaseType.easeInSine));
 					iTween.MoveTo (GameObject.Find ("sockScreen"), iTween.Hash ("y", 0, "time", 1, "easetype", iTween.EaseType.easeInSine));
@@ -376,32 +376,32 @@ public class DressUp : MonoBehaviour {
 		switch (type) {
 				case 1 :
 
-						GameObject.Find ("sock").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("socks").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("sock-1"));
+						GameObject.Find ("sock").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("sock").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("sock-1"));
 						GameManager.Instance.sockSelect = 1;
 						break; 
 				case 2 :
 			
-						GameObject.Find ("sock").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("socks").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("sock-2"));
+						GameObject.Find ("sock").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("sock").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("sock-2"));
 						GameManager.Instance.sockSelect = 2;
 						break; 
 				case 3 :
 					
-						GameObject.Find ("sock").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("socks").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("sock-3"));
+						GameObject.Find ("sock").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("sock").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("sock-3"));
 						GameManager.Instance.sockSelect = 3;
 						break; 
 				case 4 :
 				
-						GameObject.Find ("sock").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("socks").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("sock-4"));
+						GameObject.Find ("sock").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("sock").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("sock-4"));
 						GameManager.Instance.sockSelect = 4;
 						break; 
 
 				case 5 :
-						GameObject.Find ("sock").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("socks").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("sock-5"));
+						GameObject.Find ("sock").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("sock").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("sock-5"));
 						GameManager.Instance.sockSelect = 5;
 						break; 
 				case 6 :
 		
-						GameObject.Find ("sock").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("socks").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("sock-6"));
+						GameObject.Find ("sock").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("sock").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("sock-6"));
 						GameManager.Instance.sockSelect = 6;
 						break; 
 				case 7 :

@@ -20,9 +20,9 @@ public class Mainmenu : MonoBehaviour {
 	{	// Show exit dialog when back button is pressed
 		if(Application.platform == RuntimePlatform.Android)
 		{  
-			// GetKey stays true on every frame the key is held, so the dialog tween restarts each
-			// frame.
-			if(Input.GetKey(KeyCode.Escape))
+			// GetKeyDown is true only on the frame the key goes down, so a held key starts the
+			// dialog tween once.
+			if(Input.GetKeyDown(KeyCode.Escape))
 			{		
 				GameManager.Instance.b_ExitDialogEnable = true;
 				iTween.MoveTo(GameObject.Find("ExitDialog"),iTween.Hash("x",0.0f,"Time",0.5f,"easetype", iTween.EaseType.easeOutElastic));

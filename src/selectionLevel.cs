@@ -21,7 +21,7 @@ public class selectionLevel : MonoBehaviour {
 	void Update () {
 		if (Application.platform == RuntimePlatform.Android) 
 		{
-			if (Input.GetKey (KeyCode.Escape))
+			if (Input.GetKeyDown (KeyCode.Escape))
 			{
 				Application.LoadLevel(Application.loadedLevel - 1);
 			}

@@ -37,7 +37,7 @@ public static class Scenes
 			break;
 		case 4:
 			new GameObject("DressScene").AddComponent<DressUp>();
-			Blank("Baby", "Eyes", "trousertScreen", "shirtScreen", "CapScreen", "sockScreen", "trouser", "shirt", "cap", "sock", "socks",
+			Blank("Baby", "Eyes", "trousertScreen", "shirtScreen", "CapScreen", "sockScreen", "trouser", "shirt", "cap", "sock",
 				"SelectionSound", "whiteStarParticale");
 			break;
 		case 5:

@@ -295,11 +295,13 @@ namespace UnityEngine
 	public static class Input
 	{
 		internal static KeyCode? heldKey;
+		internal static bool pressedThisFrame;
 		public static Vector3 mousePosition { get; internal set; }
 
-		public static bool GetKey (KeyCode key)
+		/// <summary>True only on the frame the key went down, not on the frames it is held.</summary>
+		public static bool GetKeyDown (KeyCode key)
 		{
-			return heldKey == key;
+			return pressedThisFrame && heldKey == key;
 		}
 	}
 
@@ -411,11 +413,14 @@ namespace UnityEngine
 			target.SendMessage("OnMouseUp");
 		}
 
-		/// <summary>Holds the key down for one frame.</summary>
-		public static void HoldKey (KeyCode key)
+		/// <summary>Holds the key down for that many frames, one by default.</summary>
+		public static void HoldKey (KeyCode key, int frames = 1)
 		{
 			Input.heldKey = key;
-			Frame();
+			for (int i = 0; i < frames; i++) {
+				Input.pressedThisFrame = i == 0;
+				Frame();
+			}
 			Input.heldKey = null;
 		}
 

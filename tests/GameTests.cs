@@ -141,6 +141,7 @@ public class GameTests
 
 		Drag("soap", 0, 0, 60);
 		Assert.True(Sprite("buble").color.a >= 1 && Sprite("buble2").color.a >= 1);
+		Assert.True(Screen.showCursor);
 		Engine.Run(2.1f);
 		Assert.Equal(-3.7f, Find("shawer").transform.position.x, 3);
 
@@ -231,6 +232,10 @@ public class GameTests
 		Send("DressScene", "trouser", 7);
 		Engine.Run(1.1f);
 		Assert.Equal(8f, Find("trousertScreen").transform.position.y, 3);
+		GameManager.Instance.dressSelect = 1;
+		Send("DressScene", "switching");
+		Engine.Run(1.1f);
+		Assert.Equal(0f, Find("trousertScreen").transform.position.y, 3);
 
 		Send("DressScene", "nextCall");
 		Engine.Frame();
@@ -252,11 +257,11 @@ public class GameTests
 	}
 
 	[Fact]
-	public void BackKeyOpensTheLevelBefore ()
+	public void HeldBackKeyOpensOnlyTheLevelBefore ()
 	{
 		for (int level = 1; level <= 4; level++) {
 			Play(level);
-			Engine.HoldKey(KeyCode.Escape);
+			Engine.HoldKey(KeyCode.Escape, 5);
 			Assert.Equal(level - 1, Application.loadedLevel);
 		}
 	}
