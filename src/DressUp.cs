@@ -10,7 +10,7 @@ public class DressUp : MonoBehaviour {
 	void Start () {
 
 		GameObject.Find("whiteStarParticale").transform.renderer.sortingOrder = 10;
-		GameManager.Instance.torouseSelect=1;
+		GameManager.Instance.trouserSelect=1;
 		GameManager.Instance.shirtSelect=1;
 		GameManager.Instance.capSelect=1;
 		GameManager.Instance.sockSelect=1;
@@ -244,34 +244,34 @@ public class DressUp : MonoBehaviour {
 				case 1 :
 		
 						GameObject.Find ("trouser").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("trouser").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("trouser-1"));
-						GameManager.Instance.torouseSelect = 1;
+						GameManager.Instance.trouserSelect = 1;
 						break; 
 				case 2 :
 				
 
 					
 						GameObject.Find ("trouser").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("trouser").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("trouser-2"));
-						GameManager.Instance.torouseSelect = 2;
+						GameManager.Instance.trouserSelect = 2;
 						break; 
 				case 3 :
 						GameObject.Find ("trouser").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("trouser").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("trouser-3"));
-						GameManager.Instance.torouseSelect = 3;
+						GameManager.Instance.trouserSelect = 3;
 						break; 
 				case 4 :
 					
 		
 						GameObject.Find ("trouser").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("trouser").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("trouser-4"));
-						GameManager.Instance.torouseSelect = 4;
+						GameManager.Instance.trouserSelect = 4;
 						break; 
 				case 5 :
 					
 			
 						GameObject.Find ("trouser").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("trouser").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("trouser-5"));
-						GameManager.Instance.torouseSelect = 5;
+						GameManager.Instance.trouserSelect = 5;
 						break; 
 				case 6 :
 						GameObject.Find ("trouser").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("trouser").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("trouser-6"));
-						GameManager.Instance.torouseSelect = 6;
+						GameManager.Instance.trouserSelect = 6;
 					break; 
 				case 7 :
 					iTween.MoveTo ( GameObject.Find("trousertScreen"),iTween.Hash ("y", 8, "time", 1, "easetype", iTween.EaseType.easeInSine));

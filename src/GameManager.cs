@@ -15,7 +15,7 @@ public Boolean b_IsLogEnable=true;
 	public	 int 	babySelect=1;
 
 	// baby dress ground selection//
-	public   int    torouseSelect=1;	
+	public   int    trouserSelect=1;	
 
 	// baby dress selection variable//
 	public	  int		shirtSelect=1;

@@ -29,7 +29,7 @@ public class finalScript : MonoBehaviour {
 	
 		
 		GameObject.Find ("shirt").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("shirt").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("shirt-" + GameManager.Instance.shirtSelect));
-		GameObject.Find ("trouser").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("trouser").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("trouser-" + GameManager.Instance.torouseSelect));
+		GameObject.Find ("trouser").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("trouser").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("trouser-" + GameManager.Instance.trouserSelect));
 		GameObject.Find ("cap").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("cap").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("cap-" + GameManager.Instance.capSelect));
 		GameObject.Find ("sock").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("sock").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("sock-" + GameManager.Instance.sockSelect));
 		
