@@ -73,8 +73,8 @@ public class Care : MonoBehaviour {
 	void oilDrop()
 	{
 		
-		// The oil step chains through iTween callbacks by method name: oilDropBottle, then wait,
-		// then Handback, then lotionCalling. Renaming any of them breaks the chain.
+		// The oil step chains through iTween callbacks by method name: oilDropBottle, then
+		// waitForOil, then Handback, then lotionCalling. Renaming any of them breaks the chain.
 		iTween.MoveTo(GameObject.Find("baby-oil"), iTween.Hash("x",1,"y",3, "easetype", iTween.EaseType.linear, "time",1, "onComplete","oilDropBottle","onCompletetarget",gameObject));
 	}
 	
@@ -85,10 +85,10 @@ public class Care : MonoBehaviour {
 		iTween.RotateTo(GameObject.Find("baby-oil"),new Vector3(0,0,100), 1);
 		GameObject.Find("Particle System").particleSystem.Play();
 		GameObject.Find("liquidDropSound").audio.Play();
-		StartCoroutine(wait());
+		StartCoroutine(waitForOil());
 	}
 
-	IEnumerator wait()
+	IEnumerator waitForOil()
 	{
 		yield return new WaitForSeconds(2);
 		// The drop grows over 5 seconds, but the next wait is only 3, so the bottle starts back
@@ -142,7 +142,7 @@ public class Care : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find("baby-lotion"), iTween.Hash("x",5, "time",1, "easetype", iTween.EaseType.easeInOutBack));
 	}
 
-	public void TestFunaction()
+	public void StartFeeding()
 	{
 		StartCoroutine(waitForFeed());
 	}

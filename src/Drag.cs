@@ -116,8 +116,8 @@ public class Drag : MonoBehaviour {
 										// enable particle system when level compe //
 										GameObject.Find("whiteStarParticale").particleSystem.Play();
 										GameObject.Find("CompSound").audio.Play();
-										// calling shawer //
-										ShawarCalling();
+										// calling shower //
+										ShowerCalling();
 
 									}
 								}
@@ -330,7 +330,7 @@ public class Drag : MonoBehaviour {
 							// change sprite with animation//
 							GameObject.Find("baby-feeder").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("baby-feeder").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("feeder"));
 							// calling care function //
-							GameObject.Find("CareScene").GetComponent<Care>().TestFunaction();
+							GameObject.Find("CareScene").GetComponent<Care>().StartFeeding();
 							// destroy drag script//
 							Screen.showCursor=true;
 							Destroy(gameObject.GetComponent<Drag>());
@@ -374,7 +374,7 @@ public class Drag : MonoBehaviour {
 			GameObject.Find("powderSystem").particleSystem.Stop();
 		}
 	}
-	void ShawarCalling(){
+	void ShowerCalling(){
 		// Hand and soap slide off to x=5 over 1 second; the shower's 1 second delay brings it in
 		// after they have left.
 		iTween.MoveTo(GameObject.Find("hand"),iTween.Hash("x",5,"time",1,"easetype",iTween.EaseType.easeInOutElastic));
