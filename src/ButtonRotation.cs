@@ -7,8 +7,7 @@ public class ButtonRotation : MonoBehaviour {
 	
 	void Start () {
 		// Tilt to the mirror angle first, so the swing runs +20 to -20 and back.
-		float tempVar = rotationValue*-1;
-		gameObject.transform.Rotate(new Vector3(0,0,tempVar));
+		gameObject.transform.Rotate(new Vector3(0,0,-rotationValue));
 		iTween.RotateTo(gameObject, iTween.Hash("z",rotationValue,"time",time, "looptype", iTween.LoopType.pingPong,"easetype",iTween.EaseType.linear));
 	}
 	

@@ -66,9 +66,7 @@ public class Drag : MonoBehaviour {
 				// calling powder method//
 				powderCalling();
 				// remove lotion drop object from screen//
-				#region 
 				GameObject.Find("lotionDrop").SetActive(false);
-				#endregion
 				Debug.Log("lotion is active false");
 			}
 		}
@@ -265,9 +263,7 @@ public class Drag : MonoBehaviour {
 									Destroy(gameObject.GetComponent<Drag>());
 									// white star calling for intigration of scene complete//
 									GameObject.Find("whiteStarParticale").particleSystem.Play();
-									#region
 									GameObject.Find("LiquidSound").audio.Stop();
-									#endregion
 									GameObject.Find("CompSound").audio.Play();
 								}
 							}
@@ -401,26 +397,20 @@ public class Drag : MonoBehaviour {
 	}
 
 	void lotionCalling(){
-		#region 
 		// Lotion bottle and hand arrive together after a 1 second delay, once the oil mask has
 		// faded.
 		iTween.MoveTo(GameObject.Find("baby-lotion"),iTween.Hash("x",2.1,"time",0.5f,"delay",1,"easetype",iTween.EaseType.linear));
 		iTween.MoveTo(GameObject.Find("hand"),iTween.Hash("x",2.1,"time",0.5f,"delay",1,"easetype",iTween.EaseType.linear));
-		#endregion
 
 	}
 	void lotionDrop(){
-		#region
 		// When this move ends iTween calls lotionDropBottle by name, so both method names must
 		// stay as they are.
 		iTween.MoveTo(GameObject.Find("baby-lotion"),iTween.Hash("x",1,"y",3,"easetype",iTween.EaseType.linear,"time",1,"onComplete","lotionDropBottle","onCompletetarget",gameObject));
-		#endregion
 	}
 	void lotionDropBottle(){
-		#region
 		iTween.RotateTo(GameObject.Find("baby-lotion"),new Vector3(0,0,100f),1);
 		GameObject.Find("Particle System").particleSystem.Play();
-		#endregion
 	}
 	void powderCalling(){
 		// Called when the lotion fade ends; brings powder and hand in the same way as the lotion.
